@@ -23,11 +23,17 @@ public class PointsScript : MonoBehaviour {
         nextKerattava = numeroitavat[0];
     }
 
+    GameObject osoitettu;
+
+    // The indicator comes on when help comes on or the next object changes, so once erased it
+    // stays hidden until then; it follows the next object.
     void Update () {
         if (HelpIsOn && nextKerattava) {
-            indicator.SetActive(true);
+            if (nextKerattava != osoitettu)
+                indicator.SetActive(true);
             indicator.transform.position = nextKerattava.transform.position;
         }
+        osoitettu = HelpIsOn ? nextKerattava : null;
     }
 
     /// <summary>
