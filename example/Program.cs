@@ -7,7 +7,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using Object = UnityEngine.Object;
 
 static class Program
 {
@@ -54,7 +53,7 @@ static class Program
     {
         if (scene == "Splash")
         {
-            new GameObject("Splash", typeof(RawImage), typeof(ObvonoSplashPlay)).GetComponent<ObvonoSplashPlay>().movie = new MovieTexture(3f) { name = "splash movie" };
+            new GameObject("Splash", typeof(RawImage), typeof(ObvonoSplashPlay)).GetComponent<ObvonoSplashPlay>().movie = new MovieTexture(2.5f) { name = "splash movie" };
         }
         else if (scene == "TitleScreen")
         {
@@ -85,11 +84,16 @@ static class Program
     {
         Console.WriteLine("scene " + SceneManager.GetActiveScene().name + ", language " + PlayerPrefs.GetInt("Language")
             + ", screen " + Screen.width + " x " + Screen.height + (Screen.fullScreen ? " fullscreen" : " windowed"));
-        foreach (RawImage kuva in Object.FindObjectsOfType<RawImage>())
-            Console.WriteLine("  " + kuva.name + ": plays " + (kuva.texture ? kuva.texture.name : "nothing"));
-        foreach (SpriteRenderer kuva in Object.FindObjectsOfType<SpriteRenderer>())
-            Console.WriteLine("  " + kuva.name + ": sprite " + (kuva.sprite ? kuva.sprite.name : "none"));
-        foreach (Text teksti in Object.FindObjectsOfType<Text>())
-            Console.WriteLine("  " + teksti.name + ": \"" + teksti.text.Replace("\n", "\\n") + "\" in " + (teksti.font ? teksti.font.name : "no font"));
+        foreach (RawImage kuva in Resources.FindObjectsOfTypeAll<RawImage>())
+            Rivi(kuva, "plays " + (kuva.texture ? kuva.texture.name : "nothing"));
+        foreach (SpriteRenderer kuva in Resources.FindObjectsOfTypeAll<SpriteRenderer>())
+            Rivi(kuva, "sprite " + (kuva.sprite ? kuva.sprite.name : "none"));
+        foreach (Text teksti in Resources.FindObjectsOfTypeAll<Text>())
+            Rivi(teksti, "\"" + teksti.text.Replace("\n", "\\n") + "\" in " + (teksti.font ? teksti.font.name : "no font"));
+    }
+
+    static void Rivi(Component osa, string mita)
+    {
+        Console.WriteLine("  " + osa.name + ": " + mita + (osa.gameObject.activeInHierarchy ? "" : " (hidden)"));
     }
 }

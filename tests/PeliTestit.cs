@@ -38,10 +38,13 @@ public class PeliTestit : Peli
     public void HitInCinemaReactsPlaysSoundOnceAndAchieves()
     {
         GameObject aija = Aija("Cinema2");
-        aija.SendMessage("OnCollisionEnter2D", new Collision2D(Osuja("ObjectHand")));
+        Collision2D kasi = new Collision2D(Osuja("ObjectHand"));
+        aija.SendMessage("OnCollisionEnter2D", kasi);
         aija.SendMessage("OnTriggerEnter2D", Osuja("CollusionObject").GetComponent<Collider2D>());
-        Assert.Equal(new[] { "UFF", "UFF" }, aija.GetComponent<Animator>().triggers);
+        aija.SendMessage("OnCollisionEnter2D", kasi);
+        Assert.Equal(new[] { "UFF", "UFF", "UFF" }, aija.GetComponent<Animator>().triggers);
         Assert.Equal(1, aija.GetComponent<AudioSource>().playCount);
+        Assert.True(SteamUserStats.GetAchievement("Wakemeup", out bool saatu) && saatu);
         Assert.Contains("Wakemeup", SteamUserStats.stored);
     }
 

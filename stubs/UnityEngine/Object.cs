@@ -246,7 +246,6 @@ namespace UnityEngine
             }
         }
 
-        public int childCount { get { return lapset.Count; } }
         public Transform GetChild(int index) { return lapset[index]; }
     }
 

@@ -117,8 +117,13 @@ namespace UnityEngine
         public static Object Load(string path) { return Load(path, typeof(Object)); }
 
         /// <summary>
+        /// Inactive objects' components too.
+        /// </summary>
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Host.kaikki.SelectMany(g => g.komponentit).OfType<T>().ToArray(); }
+
+        /// <summary>
         /// The asset at path under Resources beside the program, without its extension: a font file
-        /// gives a Font, an image a Sprite or a Texture; null when it is not there or not of the type.
+        /// gives a Font, an image a Sprite; null when it is not there or not of the type.
         /// </summary>
         public static Object Load(string path, Type systemTypeInstance)
         {
@@ -127,17 +132,13 @@ namespace UnityEngine
                 .FirstOrDefault(f => Path.ChangeExtension(Path.GetRelativePath(kansio, f), null).Replace('\\', '/') == path) : null;
             if (tiedosto == null)
                 return null;
-            string avain = tiedosto + "|" + systemTypeInstance;
-            if (!ladatut.ContainsKey(avain))
+            if (!ladatut.ContainsKey(tiedosto))
             {
-                string paate = Path.GetExtension(tiedosto).ToLowerInvariant();
-                Object asset = paate == ".ttf" || paate == ".otf" ? new Font()
-                    : paate == ".png" ? (systemTypeInstance == typeof(Sprite) ? new Sprite() : new Texture()) : null;
-                if (asset != null)
-                    asset.name = Path.GetFileNameWithoutExtension(tiedosto);
-                ladatut[avain] = asset;
+                Object asset = Path.GetExtension(tiedosto) == ".ttf" ? new Font() : new Sprite();
+                asset.name = Path.GetFileNameWithoutExtension(tiedosto);
+                ladatut[tiedosto] = asset;
             }
-            return systemTypeInstance.IsInstanceOfType(ladatut[avain]) ? ladatut[avain] : null;
+            return systemTypeInstance.IsInstanceOfType(ladatut[tiedosto]) ? ladatut[tiedosto] : null;
         }
     }
 }
