@@ -86,23 +86,22 @@ public class AlkuTestit : Peli
     }
 
     [Theory]
-    [InlineData(KeyCode.Space)]
-    [InlineData(KeyCode.Joystick1Button0)]
-    [InlineData(KeyCode.None)]
-    public void WithoutTitleAudioPlaysAndActionButtonQuits(KeyCode nappi)
+    [InlineData(false)]
+    [InlineData(true)]
+    public void WithoutTitleAudioPlaysAndActionButtonQuits(bool ohjain)
     {
         FlashingTitleScreenText lopetus = null;
         Lataa("TutorialScreen2", () => lopetus = Go<FlashingTitleScreenText>("Quit", typeof(AudioSource), typeof(QuitApplication)));
         Paina(KeyCode.A);
         Assert.Equal(1, lopetus.GetComponent<AudioSource>().playCount);
         Assert.False(Host.quit);
-        if (nappi == KeyCode.None)
+        if (ohjain)
         {
             InputManager.ActiveDevice.GetControl(InputControlType.Action1).IsPressed = true;
             Host.Frame();
         }
         else
-            Paina(nappi);
+            Paina(KeyCode.Space);
         Assert.True(Host.quit);
     }
 

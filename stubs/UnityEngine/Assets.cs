@@ -107,8 +107,6 @@ namespace UnityEngine
         /// </summary>
         public void SetPath(int index, Vector2[] points)
         {
-            while (polut.Count <= index)
-                polut.Add(new Vector2[0]);
             polut[index] = points == null ? new Vector2[0] : points.ToArray();
         }
     }
