@@ -28,6 +28,7 @@ public class KeyBinding : MonoBehaviour {
 
     private Image buttonImage;
     private Color originalColor;
+    private int originalSize;
     private bool reassignKey;
     private Event curEvent;
 
@@ -58,6 +59,7 @@ public class KeyBinding : MonoBehaviour {
             buttonImage = button.GetComponent<Image>();
             originalColor = buttonImage.color;
         }
+        originalSize = keyDisplay.fontSize;
 
         // Clicking the button starts listening for the next key.
         button.GetComponent<Button>().onClick.AddListener(() => { ChangeKeyCode(true); });
@@ -125,6 +127,7 @@ public class KeyBinding : MonoBehaviour {
     public void SaveKeyCode()
     {
         keyDisplay.text = thisKey.ToString();
+        keyDisplay.fontSize = originalSize;
         PlayerPrefs.SetInt(keyName.ToString(), (int)thisKey);
         PlayerPrefs.Save();
     }
@@ -148,8 +151,8 @@ public class KeyBinding : MonoBehaviour {
     }
 
     /// <summary>
-    /// Restores the six bindings to the arrows, Return and Escape, writing each one both to
-    /// PlayerPrefs and to the manager's dictionary.
+    /// Restores the six bindings to the arrows, Return and Escape, writing each one to
+    /// PlayerPrefs, to the manager's dictionary and to its label.
     /// </summary>
     public void DefaultButtons()
     {
@@ -179,6 +182,12 @@ public class KeyBinding : MonoBehaviour {
         PlayerPrefs.SetInt(pausenappura.GetComponent<KeyBinding>().keyName.ToString(), (int)pausenappura.GetComponent<KeyBinding>().thisKey);
         KeyBindingManager.singleton.UpdateDictionary(pausenappura.GetComponent<KeyBinding>().keyName, KeyCode.Escape);
 
+        vasennappi.GetComponent<KeyBinding>().SaveKeyCode();
+        oikeanappi.GetComponent<KeyBinding>().SaveKeyCode();
+        vetonappi.GetComponent<KeyBinding>().SaveKeyCode();
+        spiidinappi.GetComponent<KeyBinding>().SaveKeyCode();
+        resettinappi.GetComponent<KeyBinding>().SaveKeyCode();
+        pausenappura.GetComponent<KeyBinding>().SaveKeyCode();
 
         PlayerPrefs.Save();
 
@@ -186,7 +195,8 @@ public class KeyBinding : MonoBehaviour {
 
     /// <summary>
     /// Runs every frame on the label text. Once an arrow name is replaced by its glyph, no
-    /// comparison matches again, so the size increase happens only once per label change.
+    /// comparison matches again, so the size increase happens only once per label change, and it
+    /// counts from the label's size at Awake, to which SaveKeyCode sets it back.
     /// </summary>
     public void LateUpdate()
     {
@@ -195,7 +205,7 @@ public class KeyBinding : MonoBehaviour {
         if (transform.GetChild(0).name == "Key Label" && hasRun == false)// Textual name changes to arrow chars in menu, Space and Return get localized names
         {
             // For example, size 20 becomes 25 for the arrow glyph.
-            int CurrentTextSize = transform.GetChild(0).gameObject.GetComponent<Text>().fontSize + 5;
+            int CurrentTextSize = originalSize + 5;
 
             if (transform.GetChild(0).gameObject.GetComponent<Text>().text == "LeftArrow")
             {

@@ -444,7 +444,7 @@ public class LevelSelectTextScript : MonoBehaviour {
 			} else if (this.gameObject.name == "Bindaukset") {
 				teksti = "Näppäimet";
 			} else if (this.gameObject.name == "PlayTexti") {
-				teksti = "開始遊戲";
+				teksti = "Pelaa!    >";
 			} else if (this.gameObject.name == "T1") {
 				teksti = "Ensiaskeleet";
 				// Here the size is set after the text. Order does not matter, because the text is
@@ -489,9 +489,9 @@ public class LevelSelectTextScript : MonoBehaviour {
 			} else if (this.gameObject.name == "Holdaa") {
 				teksti = "Pidä tartu-näppäintä pohjassa vetääksesi";
 			} else if (this.gameObject.name == "Reviewtext") {
-				teksti = "繼續";
+				teksti = "Jatka";
 			} else if (this.gameObject.name == "LevelsBeaten") {
-				teksti = "進度";
+				teksti = "Edistyminen";
 			} else if (this.gameObject.name == "SPM") {
 				teksti = "Pelaa!";
 			} else if (this.gameObject.name == "CR") {
@@ -526,21 +526,21 @@ public class LevelSelectTextScript : MonoBehaviour {
 				gameObject.GetComponent<Text> ().alignByGeometry = true;
 				gameObject.GetComponent<Text> ().fontSize = 65;
 				gameObject.transform.localPosition = new Vector3 (0, 0, 0);
-				teksti = "暫停";
+				teksti = "Tauko";
 			} else if (this.gameObject.name == "Successtext") {
-				teksti = "分享成功";
+				teksti = "Jakaminen onnistui!";
 			} else if (this.gameObject.name == "loginbegger") {
-				teksti = "親愛的玩家,\n\n請使用Facebook登錄以便看到朋友的排名情況，以及使用分享功能及保存不同設備間數據。";
+				teksti = "Hyvä pelaaja\n\nKirjaudu sisään Facebookilla, niin näet sijoituksesi ystäviesi joukossa, voit käyttää jakotoimintoja ja tallentaa tietosi laitteiden välillä.";
 			} else if (this.gameObject.name == "Sharebegger") {
-				teksti = "你的成績很棒！ \n\n你可以分享你的成績讓更多人知道喔。";
+				teksti = "Sait todella hyvät pisteet!\n\nVoit jakaa tuloksesi, niin ystäväsi tietävät siitä.";
 			} else if (this.gameObject.name == "Sharebegger2") {
-				teksti = "你打敗了你的朋友！\n\n 你可以分享這條消息讓更多人知道喔。";
+				teksti = "Olet läpäissyt monta tasoa.\n\nVoit jakaa tämän, niin kaikki tietävät siitä!";
 			} else if (this.gameObject.name == "levelranktext") {
-				teksti = "關卡排行";
+				teksti = "Tason sijoitukset";
 			} else if (this.gameObject.name == "GloveTekstiTXT") {
-				teksti = "使用紅色手套允許你此關無敵。\n\n你可以購買更多的紅色手套以免用盡。";
+				teksti = "Nyrkkeilyhanska tekee sinusta haavoittumattoman yhden tason ajaksi.\n\nVoit ostaa lisää hanskoja, jos ne loppuvat.";
 			} else if (this.gameObject.name == "GlassesTekstiTXT") {
-				teksti = "使用眼鏡能幫助你計畫出過關的方法。\n\n你可以通過觀看廣告來啟動眼鏡的使用。";
+				teksti = "Lasit auttavat sinua keksimään, miten tason voi läpäistä.\n\nVoit ottaa ne käyttöön katsomalla mainoksen.";
 			} else if (this.gameObject.name == "optioptio") {
 				GetComponent<Text> ().fontSize = 25;
 				teksti = "Asetukset";
@@ -553,57 +553,57 @@ public class LevelSelectTextScript : MonoBehaviour {
 			} else if (this.gameObject.name == "Text3") {
 				teksti = "3";
 			} else if (this.gameObject.name == "RateText") {
-				teksti = "如果你也喜歡神偷妙手的話，請至商店給予5星好評支持我們喔。\n\n您的好評對于我們發展十分重要哦~";
+				teksti = "Jos pidät pelistä, annathan sille 5 tähden arvion kaupassa tukeaksesi meitä.\n\nMyönteiset arviosi ovat meille todella tärkeitä.";
 			} else if (this.gameObject.name == "Text0") {
-				teksti = "取消";
+				teksti = "Peruuta";
 			} else if (this.gameObject.name == "glovebuyertxt1") {
-				teksti = "你的紅色手套已耗盡。";
+				teksti = "Nyrkkeilyhanskasi ovat loppuneet";
 			} else if (this.gameObject.name == "glovebuyertxt2") {
-				teksti = "紅色手套將給你單一關卡無限條命。\n\n一旦使用，紅色的效果將一直持續到你通過本關為止。你打算買多少只紅色呢？";
+				teksti = "Nyrkkeilyhanska antaa sinulle loputtomasti kestoa yhden tason ajaksi.\n\nKäytetty hanska kestää, kunnes läpäiset tason. Montako nyrkkeilyhanskaa haluaisit ostaa?";
 			} else if (this.gameObject.name == "lanlan") {
 				teksti = "Kieli";
 			} else if (this.gameObject.name == "nohelpTXT") {
 				teksti = "Ei apua";
 			} else if (this.gameObject.name == "LevelClearTXT") {
 				// Same offset of 13 as the other languages. Build index 15 shows level 2.
-				teksti = "第" + (SceneManager.GetActiveScene().buildIndex - 13) + "關";
+				teksti = "Taso " + (SceneManager.GetActiveScene().buildIndex - 13);
 			} else if (this.gameObject.name == "FRIENDStxt") {
-				teksti = "朋友";
+				teksti = "Ystävät";
 			} else if (this.gameObject.name == "TOPtxt") {
-				teksti = "前三名";
+				teksti = "Kolme parasta";
 			} else if (this.gameObject.name == "ShareTEXT") {
-				teksti = "分享";
+				teksti = "Jaa";
 			} else if (this.gameObject.name.Contains("shareonfacebook")) {
-				teksti = "分享?";
+				teksti = "Jaetaanko?";
 			} else if (this.gameObject.name == "TextNext") {
-				teksti = "  下一關";
+				teksti = "Seuraava    >";
 			} else if (this.gameObject.name == "MainiNappitxt") {
-				teksti = "菜單";
+				teksti = "Päävalikko";
 			} else if (this.gameObject.name == "FBTEXT1") {
-				teksti = "登錄";
+				teksti = "Kirjaudu";
 			} else if (this.gameObject.name == "FBTEXT") {
-				teksti = "遊客登錄";
+				teksti = "Älä kirjaudu";
 			} else if (this.gameObject.name == "FBkysely") {
-				teksti = "你是否要退出遊戲？";
+				teksti = "Kirjaudutaanko ulos Facebookista?";
 			} else if (this.gameObject.name == "TalvaVia") {
-				teksti = "明途互動\n 遊戲運營團隊";
+				teksti = "Brightpath Interactive\n   Pelin ylläpitotiimi";
 			} else if (this.gameObject.name == "Tekstiosa1") {
 				// Matches the spacing used in language 2 for this credits block.
 				GetComponent<Text> ().lineSpacing = 1.85f;
-				teksti = "美術，遊戲設計以及創意指導\n\n項目負責人， 程序及關卡設計\n\n美術及圖像設計\n\n程序及特殊關卡設計\n\n\n\n\n\n\n\n\n\n\n\n美術指導\n\n音樂人\n\n聲音設計及音樂指導\n\n混音師";
+				teksti = "Grafiikka, pelisuunnittelu ja luova johto\n\nProjektin johto, ohjelmointi ja tasosuunnittelu\n\nGrafiikka ja lisägrafiikka\n\nOhjelmointi ja lisätasosuunnittelu\n\n\n\n\n\n\n\n\n\n\n\nGrafiikka-apu\n\nMusiikki\n\nÄänisuunnittelu ja musiikkiapu\n\nMiksaus";
 			} else if (this.gameObject.name == "Otsikot1") {
-				teksti = "\n\n\n\n\n\n\n\n\n合作夥伴\n\n\n\n\n\n\n\n\n\n\n\n特別感謝\n\n\n\n\n\n\n\n銘謝";
+				teksti = "\n\n\n\n\n\n\n\n\nYhteistyökumppanit\n\n\n\n\n\n\n\n\n\n\n\nErityiskiitokset\n\n\n\n\n\n\n\nKiitokset";
 			} else if (this.gameObject.name == "Tekstiosa3") {
-				teksti = "非常感謝您的參與";
+				teksti = "... Ja erityiskiitos SINULLE pelaamisesta!";
 			} else if (this.gameObject.name == "NoInternetText") {
-				teksti = "無網路連接";
+				teksti = "Ei internet-yhteyttä";
 			} else if (this.gameObject.name == "Placeholder") {
-				teksti = "角色名";
+				teksti = "Kirjoita nimimerkkisi";
 			} else if (this.gameObject.name == "Placeholder2") {
 				GetComponent<Text> ().fontSize = 15;
-				teksti = "角色名";
+				teksti = "Vaihda nimimerkki";
 			} else if (this.gameObject.name == "Welcome") {
-				teksti = "歡迎";
+				teksti = "Tervetuloa";
 			} else if (this.gameObject.name == "FullOfMyself") {
 				// The smallest size in this class, set only for this label in language 3.
 				GetComponent<Text> ().fontSize = 7;

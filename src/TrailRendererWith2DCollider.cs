@@ -63,7 +63,7 @@ public class TrailRendererWith2DCollider : MonoBehaviour
     }
     void Awake() {
         // The trail is a separate, unparented object, so it does not move with this transform and
-        // survives scene loads through DontDestroyOnLoad below.
+        // survives scene loads through DontDestroyOnLoad below, until OnDestroy takes it along.
         trail = new GameObject("Trail", typeof(MeshRenderer), typeof(MeshFilter), typeof(PolygonCollider2D));
         mesh = new Mesh();
         trail.GetComponent<MeshFilter>().mesh = mesh;
@@ -93,6 +93,10 @@ public class TrailRendererWith2DCollider : MonoBehaviour
         centerPositions.AddFirst(trans.position);
         leftVertices = new LinkedList<Vertex>();
         rightVertices = new LinkedList<Vertex>();
+    }
+
+    void OnDestroy() {
+        Destroy(trail);
     }
 
     public void TryAddVertices() {

@@ -32,7 +32,7 @@ public class TutorialBubble : MonoBehaviour {
 	
 	/// <summary>
 	/// Tries to find the player again each step, because Start may run before a Player-tagged
-	/// object exists. If none is found the distance check throws.
+	/// object exists. If none is found the distance check is skipped for that step.
 	/// </summary>
 	void FixedUpdate () {
 
@@ -40,7 +40,7 @@ public class TutorialBubble : MonoBehaviour {
             playeri = GameObject.FindGameObjectWithTag("Player");
 
         // Measure distance from bubble to Player
-        if(Vector2.Distance(this.gameObject.transform.position, playeri.gameObject.transform.position) < distance){
+        if(playeri != null && Vector2.Distance(this.gameObject.transform.position, playeri.gameObject.transform.position) < distance){
 
             // Destroy bubble if distance is small enough
             bubble.GetComponent<Animator>().SetTrigger("Kill");

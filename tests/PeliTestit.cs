@@ -104,6 +104,8 @@ public class PeliTestit : Peli
         pelaaja.transform.position = new Vector3(3, 3.9f);
         Host.Frame();
         Assert.Equal("Kill", Assert.Single(kupla.GetComponent<Animator>().triggers));
+        UnityEngine.Object.Destroy(pelaaja);
+        Ruudut(2);
     }
 
     PointsScript pisteet;
@@ -323,6 +325,10 @@ public class PeliTestit : Peli
         jalki.SetMesh();
         Assert.Equal(10, mesh.vertices.Length);
         Assert.Equal(2, c.GetPath(0).Length);
+
+        Lataa("Level1", () => { });
+        Host.Frame();
+        Assert.False(jalki.trail);
     }
 
     [Fact]

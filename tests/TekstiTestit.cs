@@ -28,6 +28,10 @@ public class TekstiTestit : Peli
         Assert.Same(Resources.Load("Cfont"), t[0].font);
         Assert.Equal(new[] { "人生第一步", "5", "Aija", "第2关", "抓住／拉\n左\n右\n加速\n重新开始关卡\n暂停", " " }, System.Array.ConvertAll(t, x => x.text));
         Assert.Equal(1.4f, t[4].lineSpacing);
+
+        PlayerPrefs.SetInt("Language", 3);
+        t = Tekstit<LevelSelectTextScript>("Level4", "PlayTexti", "ShareTEXT", "LevelClearTXT");
+        Assert.Equal(new[] { "Pelaa!    >", "Jaa", "Taso 2" }, System.Array.ConvertAll(t, x => x.text));
     }
 
     [Fact]
