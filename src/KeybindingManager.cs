@@ -11,7 +11,7 @@ public class KeyBindingManager : MonoBehaviour
     /// Input mode: 1 is mouse, 2 is keyboard and 3 is gamepad. It stays 0 until the first input.
     /// </summary>
     public int MouseOn;
-    public Dictionary<keyType, KeyCode> keyDict = new Dictionary<keyType, KeyCode>(); //SingleTON pattern, class keeps track of all the static dictionary variables
+    public Dictionary<keyType, KeyCode> keyDict = new Dictionary<keyType, KeyCode>(); //Singleton pattern, the class keeps track of all the static dictionary variables
     private static KeyBindingManager _singleton;
 
 
@@ -31,7 +31,7 @@ public class KeyBindingManager : MonoBehaviour
         Cursor.visible = false;
         Cursor.lockState = CursorLockMode.Locked;
         // Keyboard navigation needs a selected object, so the object tagged "Buttoni" gets focus.
-        EventSystem.current.GetComponent<EventSystem>().SetSelectedGameObject(GameObject.FindGameObjectWithTag("Buttoni"));
+        EventSystem.current.SetSelectedGameObject(GameObject.FindGameObjectWithTag("Buttoni"));
         EventSystem.current.GetComponent<StandaloneInputModule>().enabled = true;
         
     }
@@ -43,7 +43,7 @@ public class KeyBindingManager : MonoBehaviour
     {
         if (GameObject.Find("EventSystem"))                                                 // Avoiding if EventSystem can't be found
         {
-            if (Input.GetJoystickNames().Length > 0 && ((string)Input.GetJoystickNames()[0]).ToString() != string.Empty)
+            if (Input.GetJoystickNames().Length > 0 && Input.GetJoystickNames()[0] != string.Empty)
             {
                 Cursor.visible = false;
                 Cursor.lockState = CursorLockMode.Locked;
@@ -52,7 +52,7 @@ public class KeyBindingManager : MonoBehaviour
                     EventSystem.current.GetComponent<StandaloneInputModule>().enabled = false;
                 }
 
-                EventSystem.current.GetComponent<EventSystem>().SetSelectedGameObject(GameObject.FindGameObjectWithTag("Buttoni"));
+                EventSystem.current.SetSelectedGameObject(GameObject.FindGameObjectWithTag("Buttoni"));
 
 
 
@@ -63,7 +63,7 @@ public class KeyBindingManager : MonoBehaviour
 
                 if (MouseOn == 2)
                 {
-                    EventSystem.current.GetComponent<EventSystem>().SetSelectedGameObject(GameObject.FindGameObjectWithTag("Buttoni"));
+                    EventSystem.current.SetSelectedGameObject(GameObject.FindGameObjectWithTag("Buttoni"));
                     Cursor.visible = false;
                     Cursor.lockState = CursorLockMode.Locked;
 
@@ -76,7 +76,7 @@ public class KeyBindingManager : MonoBehaviour
 /// </summary>
 public void MagicalHack()
 {
-        if (Input.GetJoystickNames().Length > 0 && ((string)Input.GetJoystickNames()[0]).ToString() != string.Empty)
+        if (Input.GetJoystickNames().Length > 0 && Input.GetJoystickNames()[0] != string.Empty)
         {
             Cursor.visible = false;
             Cursor.lockState = CursorLockMode.Locked;
@@ -85,7 +85,7 @@ public void MagicalHack()
                 EventSystem.current.GetComponent<StandaloneInputModule>().enabled = false;
             }
 
-            EventSystem.current.GetComponent<EventSystem>().SetSelectedGameObject(GameObject.FindGameObjectWithTag("Buttoni"));
+            EventSystem.current.SetSelectedGameObject(GameObject.FindGameObjectWithTag("Buttoni"));
 
 
 
@@ -96,7 +96,7 @@ public void MagicalHack()
 
             if (MouseOn == 2)
             {
-                EventSystem.current.GetComponent<EventSystem>().SetSelectedGameObject(GameObject.FindGameObjectWithTag("Buttoni"));
+                EventSystem.current.SetSelectedGameObject(GameObject.FindGameObjectWithTag("Buttoni"));
                 Cursor.visible = false;
                 Cursor.lockState = CursorLockMode.Locked;
 
@@ -131,7 +131,7 @@ void Update()
                 {
                     MouseOn = 3;
                     EventSystem.current.GetComponent<StandaloneInputModule>().enabled = false;
-                    EventSystem.current.GetComponent<EventSystem>().SetSelectedGameObject(GameObject.FindGameObjectWithTag("Buttoni"));
+                    EventSystem.current.SetSelectedGameObject(GameObject.FindGameObjectWithTag("Buttoni"));
                     Cursor.visible = false;
                     Cursor.lockState = CursorLockMode.Locked;
 
@@ -145,7 +145,7 @@ void Update()
             {
                 ToggleMouseMode();
 
-                EventSystem.current.GetComponent<EventSystem>().SetSelectedGameObject(null);
+                EventSystem.current.SetSelectedGameObject(null);
             }
         }
     }
@@ -166,7 +166,7 @@ void Update()
         }
     }
 
-    private void OnEnable()                             // OnEnable is called when the class instanci initialized. This is used to populate the dictionary
+    private void OnEnable()                             // OnEnable is called when the class instance is initialized. This is used to populate the dictionary
     {
         // Populates only once; later changes go through UpdateDictionary.
         if (keyDict.Count != 0)
