@@ -73,8 +73,8 @@ public class KeyBinding : MonoBehaviour {
 
         // PlayerPrefs returns 0 for a missing key, which casts to KeyCode.None. So with no saved
         // entry, the inspector default thisKey is kept and saved.
-        KeyCode keyName1 = (KeyCode)PlayerPrefs.GetInt(keyName.ToString());
-        if (keyName1.ToString() == "None")
+        KeyCode savedKey = (KeyCode)PlayerPrefs.GetInt(keyName.ToString());
+        if (savedKey == KeyCode.None)
         {
             Debug.Log(thisKey.ToString());
 
@@ -85,7 +85,7 @@ public class KeyBinding : MonoBehaviour {
         }
         else
         {
-            thisKey = keyName1;
+            thisKey = savedKey;
             keyDisplay.text = thisKey.ToString();
             UpdateKeyCode();
 
@@ -201,36 +201,35 @@ public class KeyBinding : MonoBehaviour {
     public void LateUpdate()
     {
 
-        bool hasRun = false;
-        if (transform.GetChild(0).name == "Key Label" && hasRun == false)// Textual name changes to arrow chars in menu, Space and Return get localized names
+        if (transform.GetChild(0).name == "Key Label")// Textual name changes to arrow chars in menu, Space and Return get localized names
         {
             // For example, size 20 becomes 25 for the arrow glyph.
-            int CurrentTextSize = originalSize + 5;
+            int arrowSize = originalSize + 5;
 
             if (transform.GetChild(0).gameObject.GetComponent<Text>().text == "LeftArrow")
             {
-                transform.GetChild(0).gameObject.GetComponent<Text>().fontSize = CurrentTextSize;
+                transform.GetChild(0).gameObject.GetComponent<Text>().fontSize = arrowSize;
                 transform.GetChild(0).gameObject.GetComponent<Text>().text = "\u2190";
                 // Arrow glyphs use the Cfont asset, which must sit in a Resources folder.
-                transform.GetChild(0).gameObject.GetComponent<Text>().font = Resources.Load("Cfont") as Font; ;
+                transform.GetChild(0).gameObject.GetComponent<Text>().font = Resources.Load("Cfont") as Font;
             }
             else if (transform.GetChild(0).gameObject.GetComponent<Text>().text == "RightArrow")
             {
-                transform.GetChild(0).gameObject.GetComponent<Text>().fontSize = CurrentTextSize;
+                transform.GetChild(0).gameObject.GetComponent<Text>().fontSize = arrowSize;
                 transform.GetChild(0).gameObject.GetComponent<Text>().text = "\u2192";
-                transform.GetChild(0).gameObject.GetComponent<Text>().font = Resources.Load("Cfont") as Font; ;
+                transform.GetChild(0).gameObject.GetComponent<Text>().font = Resources.Load("Cfont") as Font;
             }
             else if (transform.GetChild(0).gameObject.GetComponent<Text>().text == "UpArrow")
             {
-                transform.GetChild(0).gameObject.GetComponent<Text>().fontSize = CurrentTextSize;
+                transform.GetChild(0).gameObject.GetComponent<Text>().fontSize = arrowSize;
                 transform.GetChild(0).gameObject.GetComponent<Text>().text = "\u2191";
-                transform.GetChild(0).gameObject.GetComponent<Text>().font = Resources.Load("Cfont") as Font; ;
+                transform.GetChild(0).gameObject.GetComponent<Text>().font = Resources.Load("Cfont") as Font;
             }
             else if (transform.GetChild(0).gameObject.GetComponent<Text>().text == "DownArrow")
             {
-                transform.GetChild(0).gameObject.GetComponent<Text>().fontSize = CurrentTextSize;
+                transform.GetChild(0).gameObject.GetComponent<Text>().fontSize = arrowSize;
                 transform.GetChild(0).gameObject.GetComponent<Text>().text = "\u2193";
-                transform.GetChild(0).gameObject.GetComponent<Text>().font = Resources.Load("Cfont") as Font; ;
+                transform.GetChild(0).gameObject.GetComponent<Text>().font = Resources.Load("Cfont") as Font;
             }
             else if (transform.GetChild(0).gameObject.GetComponent<Text>().text == "Space" && PlayerPrefs.GetInt("Language") == 3) // If Finnish
             {
@@ -240,7 +239,6 @@ public class KeyBinding : MonoBehaviour {
             {
                 transform.GetChild(0).gameObject.GetComponent<Text>().text = "Enter";
             }
-            hasRun = !hasRun;
         }
     }
 }
