@@ -9,7 +9,7 @@ using System;
 public class ObvonoSplashPlay : MonoBehaviour {
 
     public MovieTexture movie;
-    private AudioSource audio1;
+    private AudioSource audioSource;
 
 	// Use this for initialization
 	void Start () {
@@ -20,9 +20,6 @@ public class ObvonoSplashPlay : MonoBehaviour {
         {
             Resolution[] resolutions = Screen.resolutions;
 
-            foreach (Resolution res in resolutions)
-            {
-            }
             // Unity lists Screen.resolutions in ascending order, so after reversing, index 0 is
             // the largest mode, applied in fullscreen.
             System.Array.Reverse(resolutions);
@@ -72,12 +69,12 @@ public class ObvonoSplashPlay : MonoBehaviour {
         }
 
         GetComponent<RawImage>().texture = movie;
-        audio1 = GetComponent<AudioSource>();
+        audioSource = GetComponent<AudioSource>();
         // The movie's sound plays through the required AudioSource, and both start together so
         // they stay in step.
-        audio1.clip = movie.audioClip;
+        audioSource.clip = movie.audioClip;
         movie.Play();
-        audio1.Play();
+        audioSource.Play();
         StartCoroutine("waitForMovieEnd");
 
 
