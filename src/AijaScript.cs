@@ -8,10 +8,10 @@ public class AijaScript : MonoBehaviour {
 
     private int laskuri;
 
-    private void OnCollisionEnter2D(Collision2D jaa){
+    private void OnCollisionEnter2D(Collision2D collision){
         // && binds tighter than ||, so the scene check applies only to the "CollusionObject" tag.
         // Each hit also looks up the Player, which must exist with HandCollide.
-        if (jaa.gameObject.tag == "ObjectHand" || jaa.gameObject.tag == "Tool" || GameObject.FindGameObjectWithTag("Player").GetComponent<HandCollide>().nameofscene == "Cinema2" && jaa.gameObject.tag == "CollusionObject") {
+        if (collision.gameObject.tag == "ObjectHand" || collision.gameObject.tag == "Tool" || GameObject.FindGameObjectWithTag("Player").GetComponent<HandCollide>().nameofscene == "Cinema2" && collision.gameObject.tag == "CollusionObject") {
             this.gameObject.GetComponent<Animator>().SetTrigger("UFF");
             if (GameObject.FindGameObjectWithTag("Player").GetComponent<HandCollide>().nameofscene == "Cinema2")
             {
@@ -30,9 +30,9 @@ public class AijaScript : MonoBehaviour {
     /// <summary>
     /// Same rules as the collision handler, for trigger colliders.
     /// </summary>
-    void OnTriggerEnter2D(Collider2D jaa)
+    void OnTriggerEnter2D(Collider2D other)
     {
-        if (jaa.gameObject.tag == "ObjectHand" || jaa.gameObject.tag == "Tool" || GameObject.FindGameObjectWithTag("Player").GetComponent<HandCollide>().nameofscene == "Cinema2" && jaa.gameObject.tag == "CollusionObject")
+        if (other.gameObject.tag == "ObjectHand" || other.gameObject.tag == "Tool" || GameObject.FindGameObjectWithTag("Player").GetComponent<HandCollide>().nameofscene == "Cinema2" && other.gameObject.tag == "CollusionObject")
         {
             this.gameObject.GetComponent<Animator>().SetTrigger("UFF");
             if (GameObject.FindGameObjectWithTag("Player").GetComponent<HandCollide>().nameofscene == "Cinema2")
