@@ -40,7 +40,7 @@ public class TutorialBubble : MonoBehaviour {
             playeri = GameObject.FindGameObjectWithTag("Player");
 
         // Measure distance from bubble to Player
-        if(playeri != null && Vector2.Distance(this.gameObject.transform.position, playeri.gameObject.transform.position) < distance){
+        if(playeri != null && Vector2.Distance(this.gameObject.transform.position, playeri.transform.position) < distance){
 
             // Destroy bubble if distance is small enough
             bubble.GetComponent<Animator>().SetTrigger("Kill");
