@@ -58,7 +58,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public bool activeSelf { get; private set; } = true;
         public Transform transform { get; private set; }
-        public GameObject gameObject { get { return this; } }
         public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
         public GameObject(string name, params Type[] components)
