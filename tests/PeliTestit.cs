@@ -106,6 +106,7 @@ public class PeliTestit : Peli
         Assert.Equal("Kill", Assert.Single(kupla.GetComponent<Animator>().triggers));
         UnityEngine.Object.Destroy(pelaaja);
         Ruudut(2);
+        Assert.Empty(Host.errors);
     }
 
     PointsScript pisteet;
